@@ -22,9 +22,8 @@ namespace TortaliaSoftware.DeveloperMultiTool.Processors
             for (var i = 0; i < inputList.Length; i++)
             {
                 var index = inputList[i].IndexOf(',');
-                // A comma at position zero fails this test, so a line such as ",x" is kept
-                // unchanged.
-                if (index > 0)
+                // A comma at position zero counts too, so a line such as ",x" becomes empty.
+                if (index >= 0)
                 {
                     inputList[i] = inputList[i].Substring(0, index);
                 }

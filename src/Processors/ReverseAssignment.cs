@@ -32,14 +32,14 @@ namespace TortaliaSoftware.DeveloperMultiTool.Processors
                 // left side.
                 elements[1] = elements[1].TrimEnd(';');
 
-                // Both branches end the line with ";", so lines written without one gain one.
+                // The line keeps its own ending: only a line that had a ";" gets one back.
                 if (endsWithColon)
                 {
                     list[i] = elements[1].Trim() + " = " + elements[0].Trim() + ";";
                 }
                 else
                 {
-                    list[i] = elements[1].Trim() + " = " + elements[0].Trim() + ";";
+                    list[i] = elements[1].Trim() + " = " + elements[0].Trim();
                 }
 
             }

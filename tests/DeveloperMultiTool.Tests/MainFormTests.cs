@@ -5,6 +5,10 @@ using TortaliaSoftware.DeveloperMultiTool;
 using TortaliaSoftware.DeveloperMultiTool.Processors;
 using Xunit;
 
+// Windows Forms under Mono draws through libgdiplus and fontconfig, which are not safe to use from
+// several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DeveloperMultiTool.Tests
 {
     public class MainFormTests

@@ -79,12 +79,12 @@ namespace Xamasoft.JsonClassGenerator
                     }
                     foreach (var property in ((JObject)token).Properties())
                     {
-                        var fieldType = Analyse(property.Value, StringUtil.PascalCase(property.Name));
+                        var pascalName = StringUtil.PascalCase(property.Name);
+                        var fieldType = Analyse(property.Value, pascalName);
                         var field = type.Fields.FirstOrDefault(f => f.JsonMemberName == property.Name);
                         if (field == null)
                         {
-                            var memberName = UsePascalCase ? StringUtil.PascalCase(property.Name) : property.Name;
-                            type.Fields.Add(new FieldInfo(property.Name, memberName, fieldType));
+                            type.Fields.Add(new FieldInfo(property.Name, UsePascalCase ? pascalName : property.Name, fieldType));
                         }
                         else
                         {

@@ -13,7 +13,7 @@ namespace TortaliaSoftware.DeveloperMultiTool.LexerStyles
         {
             return new List<string>()
             {
-                ".py", ".pww"
+                ".py", ".pyw"
             };
         }
 

@@ -33,7 +33,7 @@ namespace TortaliaSoftware.DeveloperMultiTool.Processors
 
             // Both markers have the same length, so one length serves either casing when skipping
             // past the marker.
-            var input1 = input.Substring(0, index - 1);
+            var input1 = input.Substring(0, Math.Max(index - 1, 0));
             var input2 = input.Substring(index + "Begin List 2".Length);
 
             var inputList1 = input1.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);

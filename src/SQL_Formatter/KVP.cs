@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace SQL_Formatter
 {
@@ -19,12 +20,13 @@ namespace SQL_Formatter
 
             public bool GetBoolean(string value, bool? defaultValue = null)
             {
-                value = value.ToLower();
+                value = @"(?<!\w)" + Regex.Escape(value.ToLower());
 
-                // When the key is present, only "=true" gives true; "indent=false" gives false,
-                // not the default. The default applies only when the key is absent.
-                if (list.Contains(value))
-                    return list.Contains(value + "=true");
+                // When the key is present as a whole word, only "=true" gives true; "indent=false"
+                // gives false, not the default. The default applies only when the key is absent,
+                // even where it stands inside another key such as "autoindent".
+                if (Regex.IsMatch(list, value + @"(?!\w)"))
+                    return Regex.IsMatch(list, value + "=true");
 
                 return defaultValue ?? false;
             }

@@ -47,6 +47,7 @@ namespace DeveloperMultiTool.Tests
         public void ReverseAssignmentKeepsEachLinesEnding()
         {
             Assert.Equal(new[] { "b = a;", "d = c" }, Run("Reverse Assignment", "a = b;", "c = d"));
+            Assert.Equal(new[] { "if (a == b)", "x += 1;" }, Run("Reverse Assignment", "if (a == b)", "x += 1;"));
         }
 
         [Fact]

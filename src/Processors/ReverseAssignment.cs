@@ -23,9 +23,10 @@ namespace TortaliaSoftware.DeveloperMultiTool.Processors
             {
                 if (list[i].IndexOf('=') < 0) continue;
                 // Lines with a doubled or second '=' (for example "==") split into a part count
-                // other than 2 and are skipped, and so are operators such as "+=", "!=" and "<=".
+                // other than 2 and are skipped, and so are lines with nothing on one side of the
+                // '=' and operators such as "+=", "!=" and "<=".
                 var elements = list[i].Split(new[] { "=" }, StringSplitOptions.None);
-                if (elements.Length != 2 || "+-*/%&|^<>!?".IndexOf(elements[0].LastOrDefault()) >= 0) continue;
+                if (elements.Length != 2 || elements.Contains("") || "+-*/%&|^<>!?".IndexOf(elements[0].LastOrDefault()) >= 0) continue;
 
                 var endsWithColon = elements[1].EndsWith(";");
                 // The trailing semicolon is stripped before the swap so it does not end up on the

@@ -20,13 +20,14 @@ namespace SQL_Formatter
 
             public bool GetBoolean(string value, bool? defaultValue = null)
             {
-                value = @"(?<!\w)" + Regex.Escape(value.ToLower());
+                value = value.ToLower();
+                var key = @"(?<!\w)" + Regex.Escape(value);
 
                 // When the key is present as a whole word, only "=true" gives true; "indent=false"
                 // gives false, not the default. The default applies only when the key is absent,
                 // even where it stands inside another key such as "autoindent".
-                if (Regex.IsMatch(list, value + @"(?!\w)"))
-                    return Regex.IsMatch(list, value + "=true");
+                if (Regex.IsMatch(list, key + @"(?!\w)"))
+                    return Regex.IsMatch(list, key + "=true");
 
                 return defaultValue ?? false;
             }

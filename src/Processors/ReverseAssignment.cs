@@ -28,13 +28,13 @@ namespace TortaliaSoftware.DeveloperMultiTool.Processors
                 var elements = list[i].Split(new[] { "=" }, StringSplitOptions.None);
                 if (elements.Length != 2 || elements.Contains("") || "+-*/%&|^<>!?".IndexOf(elements[0].LastOrDefault()) >= 0) continue;
 
-                var endsWithColon = elements[1].EndsWith(";");
+                var endsWithSemicolon = elements[1].EndsWith(";");
                 // The trailing semicolon is stripped before the swap so it does not end up on the
                 // left side.
                 elements[1] = elements[1].TrimEnd(';');
 
                 // The line keeps its own ending: only a line that had a ";" gets one back.
-                if (endsWithColon)
+                if (endsWithSemicolon)
                 {
                     list[i] = elements[1].Trim() + " = " + elements[0].Trim() + ";";
                 }

@@ -11,7 +11,7 @@ namespace TortaliaSoftware.DeveloperMultiTool.CodeDetectors
         /// Only a closing &lt;/html&gt; or &lt;/HTML&gt; at the end of a line counts. Mixed case
         /// such as &lt;/Html&gt;, or a fragment without that tag, is not detected.
         /// </summary>
-        private readonly Regex _function = new Regex(@"\</(HTML|html)\>\s*$", RegexOptions.Compiled | RegexOptions.Multiline);
+        private readonly Regex _closingHtmlTag = new Regex(@"\</(HTML|html)\>\s*$", RegexOptions.Compiled | RegexOptions.Multiline);
         
         public override string Extension
         {
@@ -25,7 +25,7 @@ namespace TortaliaSoftware.DeveloperMultiTool.CodeDetectors
 
         public override bool CanParse(string text)
         {
-            return _function.IsMatch(text);
+            return _closingHtmlTag.IsMatch(text);
         }
     }
 }
